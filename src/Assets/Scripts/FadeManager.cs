@@ -6,6 +6,8 @@ public class FadeManager : SingletonMonoBehaviour<FadeManager> {
 	private Texture2D blackTexture;
 	private float fadeAlpha = 0f;
 	private bool isFading;
+
+	void Awake(){ blackTexture = Texture2D.blackTexture; }
 	
 	public void OnGUI(){
 		if(isFading){
