@@ -1,0 +1,60 @@
+using System;
+using StandIn;
+using Xunit;
+
+// job 4: the cat's coins
+public class CollectSceneTests : SceneTest {
+	[Fact]
+	public void CoinsGatherOverTimeAndTheCatsWindowOpens() {
+		Save.myCoin = 5;
+		Save.setGoldNum = 2;
+		Save.goldTime = DateTime.Now.AddSeconds(-95).ToString();
+		Engine.Load("CollectScene");
+		Assert.Contains("♪ bgm/sub", Heard());
+		Assert.True(Shown("coinImage5"));
+		Assert.False(Shown("coinImage6"));
+		Assert.Equal("收获金币: 10", Text("catGoldText"));
+
+		Tap("onCoinGet", 1);
+		Assert.False(Shown("coinImage1"));
+		Assert.Equal("15", Text("goldText"));
+
+		Tap("onCatClick");
+		Assert.True(Shown("collectPanel"));
+		Assert.NotEqual("", Text("catText"));
+		Tap("onCloseButton");
+		Assert.False(Shown("collectPanel"));
+
+		Tap("onBackButton");
+		Assert.Equal(15, Saved.myCoin);
+		Assert.Equal(4, Saved.setGoldNum);
+		Assert.InRange(DateTime.Now - DateTime.Parse(Saved.goldTime), TimeSpan.Zero, TimeSpan.FromSeconds(5));
+	}
+
+	[Fact]
+	public void NoTimeSavedMeansNoNewCoinsAndTheCountStopsAtTen() {
+		Save.setGoldNum = 3;
+		Engine.Load("CollectScene");
+		Assert.True(Shown("coinImage3"));
+		Assert.False(Shown("coinImage4"));
+
+		Save.goldTime = DateTime.Now.AddHours(-1).ToString();
+		Engine.Load("CollectScene");
+		Assert.True(Shown("coinImage10"));
+		Assert.Equal(10, Save.setGoldNum);
+	}
+
+	[Fact]
+	public void GoldStopsAt999999AndAPauseSavesIt() {
+		Save.myCoin = 999995;
+		Save.powerUpTypeLv1 = 2;
+		Save.setGoldNum = 1;
+		Engine.Load("CollectScene");
+		Tap("onCoinGet", 1);
+		Assert.Equal("999999", Text("goldText"));
+
+		Engine.Pause(true);
+		Assert.Equal(999999, Saved.myCoin);
+		Assert.Equal(0, Saved.setGoldNum);
+	}
+}
