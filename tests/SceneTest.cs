@@ -48,7 +48,7 @@ public abstract class SceneTest : IDisposable {
 
 	protected static string Sprite(string name) => (Field(name) as GameObject ?? ((Component)Field(name)).gameObject).GetComponent<Image>().sprite?.name;
 
-	// the sounds played since the last call
+	// what the stand-ins printed (sounds, URLs, shares) since the last call
 	protected string Heard() {
 		string heard = output.ToString();
 		output.GetStringBuilder().Clear();
