@@ -39,7 +39,7 @@ namespace StandIn {
 
 		// a fresh start: nothing live, prefs read anew from prefsPath
 		public static void Reset(string prefsPath) {
-			foreach (var o in objects.ToList()) { Destroy(o); }
+			Destroy(objects.ToList());
 			PrefsPath = prefsPath;
 			PlayerPrefs.Forget();
 			now = 0;
@@ -110,7 +110,7 @@ namespace StandIn {
 			string scene = pending;
 			pending = null;
 			var type = Type.GetType(scene + "Script, Game") ?? throw new ArgumentException("no such scene: " + scene);
-			foreach (var o in objects.Where(o => !o.kept).ToList()) { Destroy(o); }
+			Destroy(objects.Where(o => !o.kept).ToList());
 			var script = (MonoBehaviour)Activator.CreateInstance(type);
 			foreach (var field in type.GetFields(BindingFlags.Public | BindingFlags.Instance)) {
 				if (field.FieldType != typeof(GameObject) && field.FieldType != typeof(Text) && field.FieldType != typeof(Image)) { continue; }
@@ -129,10 +129,12 @@ namespace StandIn {
 			SceneName = scene;
 		}
 
-		private static void Destroy(GameObject o) {
-			o.destroyed = true;
-			o.components.ForEach(c => c.destroyed = true);
-			objects.Remove(o);
+		private static void Destroy(List<GameObject> gone) {
+			foreach (var o in gone) {
+				o.destroyed = true;
+				o.components.ForEach(c => c.destroyed = true);
+				objects.Remove(o);
+			}
 			fresh.RemoveAll(b => b.destroyed);
 			invokes.RemoveAll(i => i.owner.destroyed);
 			coroutines.RemoveAll(c => c.owner.destroyed);
