@@ -48,6 +48,20 @@ public class BattleTests : SceneTest {
 		}
 	}
 
+	// a bonus (60% at stress level 5) adds gold, up to 999999 and no further
+	[Fact]
+	public void BonusGoldStopsAt999999() {
+		Save.myCoin = 999990;
+		Save.powerUpTypeLv5 = 5;
+		int battles = 0;
+		do {
+			Engine.Load("BattleScene");
+			Cast(1, 1);
+		} while (Text("bonusCoinText") == "" && ++battles < 50);
+		Assert.Equal("收获金币:   20", Text("bonusCoinText"));
+		Assert.Equal(999999, Saved.myCoin);
+	}
+
 	[Fact]
 	public void WithoutWordPointsTheItemIsLost() {
 		Engine.Load("BattleScene");

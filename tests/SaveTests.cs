@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using StandIn;
+using UnityEngine;
 using Xunit;
 
 // job 16: saving and lists
@@ -19,6 +20,9 @@ public class SaveTests : SceneTest {
 	[Fact]
 	public void ListsComeBackOnlyAsTheTypeAskedFor() {
 		Assert.Equal(new List<int> { 3, 1, 2 }, ListSerialize.Deserialize<List<int>>(ListSerialize.Serialize(new List<int> { 3, 1, 2 })));
+		// the string holds the list and nothing past it, as FileController writes it
+		FileController.Save("list", new List<int> { 3, 1, 2 });
+		Assert.Equal(PlayerPrefs.GetString("list"), ListSerialize.Serialize(new List<int> { 3, 1, 2 }));
 		Assert.Throws<SerializationException>(() => ListSerialize.Deserialize<List<int>>(ListSerialize.Serialize(new List<string> { "a" })));
 		Assert.Throws<SerializationException>(() => ListSerialize.Deserialize<List<int>>(ListSerialize.Serialize(new SaveData())));
 	}

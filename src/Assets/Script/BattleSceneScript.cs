@@ -840,6 +840,10 @@ public class BattleSceneScript : MonoBehaviour
 				bonusCoinText.text = "收获金币:   " + bonusCoin.ToString ();
 				// 金貨所持数にボーナスコイン分を足す
 				saveData.myCoin = saveData.myCoin + bonusCoin;
+				// 金貨所持数がコインの最大値以上の場合
+				if (saveData.myCoin >= GameMasterData.maxCoin) {
+					saveData.myCoin = GameMasterData.maxCoin;
+				}
 			} else {
 				bonusCoinText.text = string.Empty;
 			}

@@ -19,7 +19,7 @@ public class ListSerialize : MonoBehaviour {
         BinaryFormatter f = new BinaryFormatter();
         var m = new MemoryStream();
         f.Serialize(m, obj);
-        return System.Convert.ToBase64String(m.GetBuffer());
+        return System.Convert.ToBase64String(m.ToArray());
     }
  
     public static T Deserialize<T>(string str){
