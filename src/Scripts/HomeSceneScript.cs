@@ -140,9 +140,9 @@ public class HomeSceneScript : MonoBehaviour {
         myCharaImage.SetActive(false);
 
         //所持状況を取得
-        if (SingletonMonoBehaviour<SaveManager>.Instance.saveData != null) {
+        if (SaveManager.Instance.saveData != null) {
 
-            SaveData loadData =  SingletonMonoBehaviour<SaveManager>.Instance.saveData;
+            SaveData loadData =  SaveManager.Instance.saveData;
 
             //itemList
             if (loadData.myItemList.Length >= 1) {
@@ -201,7 +201,7 @@ public class HomeSceneScript : MonoBehaviour {
 
         }
 
-        SingletonMonoBehaviour<AudioManager>.Instance.PlayBGM("main");
+        AudioManager.Instance.PlayBGM("main");
 
     }
 
@@ -215,9 +215,9 @@ public class HomeSceneScript : MonoBehaviour {
         if (isWindow) { return; }
 
         isBack = true;
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE("check");
+        AudioManager.Instance.PlaySE("check");
 
-        SingletonMonoBehaviour<FadeManager>.Instance.LoadLevel("MainScene",0.5f);
+        FadeManager.Instance.LoadLevel("MainScene",0.5f);
     
     }
 
@@ -225,7 +225,7 @@ public class HomeSceneScript : MonoBehaviour {
         if (isWindow == false) { return; }
         isWindow = false;
 
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE("check");
+        AudioManager.Instance.PlaySE("check");
         itemSetPanel.SetActive(false);
     }
 
@@ -233,7 +233,7 @@ public class HomeSceneScript : MonoBehaviour {
         if (isWindow == false) { return; }
         isWindow = false;
 
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE("check");
+        AudioManager.Instance.PlaySE("check");
         settingPanel.SetActive(false);
     }
 
@@ -242,7 +242,7 @@ public class HomeSceneScript : MonoBehaviour {
         isCollection = false;
         isWindow = false;
 
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE("check");
+        AudioManager.Instance.PlaySE("check");
         collectionPanel.SetActive(false);
     }
 
@@ -250,7 +250,7 @@ public class HomeSceneScript : MonoBehaviour {
         if (isDetail == false) { return; }
         isDetail = false;
 
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE("check");
+        AudioManager.Instance.PlaySE("check");
         detailPanel.SetActive(false);
     }
 
@@ -259,7 +259,7 @@ public class HomeSceneScript : MonoBehaviour {
         isCredit = false;
         isWindow = false;
 
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE("check");
+        AudioManager.Instance.PlaySE("check");
         creditPanel.SetActive(false);
     }
         
@@ -271,7 +271,7 @@ public class HomeSceneScript : MonoBehaviour {
         isWindow = true;
         updateItemSet();
 
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE("check");
+        AudioManager.Instance.PlaySE("check");
 
         itemSetPanel.SetActive(true);
     }
@@ -281,8 +281,8 @@ public class HomeSceneScript : MonoBehaviour {
         if (isWindow) { return; }
         isWindow = true;
 
-        if (SingletonMonoBehaviour<SaveManager>.Instance.saveData != null) {
-            SaveData saveData =  SingletonMonoBehaviour<SaveManager>.Instance.saveData;
+        if (SaveManager.Instance.saveData != null) {
+            SaveData saveData =  SaveManager.Instance.saveData;
 
             if (saveData.isMute) {
                 soundButton.sprite = Resources.Load("soundon", typeof(Sprite)) as Sprite;
@@ -292,7 +292,7 @@ public class HomeSceneScript : MonoBehaviour {
 
         }
 
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE("check");
+        AudioManager.Instance.PlaySE("check");
         settingPanel.SetActive(true);
     }
 
@@ -307,7 +307,7 @@ public class HomeSceneScript : MonoBehaviour {
 
         settingPanel.SetActive(false);
 
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE("check");
+        AudioManager.Instance.PlaySE("check");
         collectionPanel.SetActive(true);
     }
 
@@ -320,7 +320,7 @@ public class HomeSceneScript : MonoBehaviour {
             
         settingPanel.SetActive(false);
 
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE("check");
+        AudioManager.Instance.PlaySE("check");
         creditPanel.SetActive(true);
     }
 
@@ -343,7 +343,7 @@ public class HomeSceneScript : MonoBehaviour {
         pageText.text = pageCount.ToString();
             updateItemSet();
 
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE("check");
+        AudioManager.Instance.PlaySE("check");
     }
 
     public void onCursorRightButton() {
@@ -364,7 +364,7 @@ public class HomeSceneScript : MonoBehaviour {
         pageText.text   = pageCount.ToString();
             updateItemSet();
 
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE("check");
+        AudioManager.Instance.PlaySE("check");
     }
 
     public void onCursorLeftButton2() {
@@ -385,7 +385,7 @@ public class HomeSceneScript : MonoBehaviour {
         pageText2.text = pageCount2.ToString();
             updateCollection();
 
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE("check");
+        AudioManager.Instance.PlaySE("check");
 
     }
 
@@ -407,19 +407,19 @@ public class HomeSceneScript : MonoBehaviour {
         pageText2.text = pageCount2.ToString();
             updateCollection();
 
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE("check");
+        AudioManager.Instance.PlaySE("check");
     }
 
     public void onSetButton(int buttonNo) {
 
-        if (SingletonMonoBehaviour<SaveManager>.Instance.saveData != null) {
+        if (SaveManager.Instance.saveData != null) {
         
             int useNo = ((pageCount - 1) * cellPageNum) + buttonNo;
-            SaveData saveData =  SingletonMonoBehaviour<SaveManager>.Instance.saveData;
+            SaveData saveData =  SaveManager.Instance.saveData;
 
             if (saveData.itemSetNowNo != useNo) {
 
-                SingletonMonoBehaviour<AudioManager>.Instance.PlaySE("check");
+                AudioManager.Instance.PlaySE("check");
 
                 itemSetNowText.text = "E" + GameMasterData.getItemName(useNo);
 
@@ -441,7 +441,7 @@ public class HomeSceneScript : MonoBehaviour {
         if (heroList.Contains(detailNo)) {
             isDetail = true;
             updateDetail();
-            SingletonMonoBehaviour<AudioManager>.Instance.PlaySE("check");
+            AudioManager.Instance.PlaySE("check");
             detailPanel.SetActive(true);
         }
 
@@ -463,7 +463,7 @@ public class HomeSceneScript : MonoBehaviour {
         extraGodImage.SetActive(true);
         extraNextButton.SetActive(true);
 
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE("check");
+        AudioManager.Instance.PlaySE("check");
         extraPanel.SetActive(true);
 
     }
@@ -476,7 +476,7 @@ public class HomeSceneScript : MonoBehaviour {
 
         extraNextButton.SetActive(false);
 
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE("check");
+        AudioManager.Instance.PlaySE("check");
 
         switch (extraNo) {
         case 1:
@@ -582,7 +582,7 @@ public class HomeSceneScript : MonoBehaviour {
             extraGodImage.SetActive(false);
 
             extraMessageText.text = "村人「真是气愤啊・・・」   ";
-            SingletonMonoBehaviour<AudioManager>.Instance.PlaySE("gameover");
+            AudioManager.Instance.PlaySE("gameover");
 
             Invoke("showExtraNextButton",0.8f);
 
@@ -819,9 +819,9 @@ public class HomeSceneScript : MonoBehaviour {
         //セットしているアイテムがない場合は、セットしてください。
         bool isItemSetNow = true;
 
-        if (SingletonMonoBehaviour<SaveManager>.Instance.saveData != null) {
+        if (SaveManager.Instance.saveData != null) {
 
-            SaveData saveData =  SingletonMonoBehaviour<SaveManager>.Instance.saveData;
+            SaveData saveData =  SaveManager.Instance.saveData;
 
             if (saveData.itemSetNowNo == 0){ 
                 isItemSetNow = false;
@@ -835,7 +835,7 @@ public class HomeSceneScript : MonoBehaviour {
         isBattle = true;
         itemSetPanel.SetActive(false);
 
-        SingletonMonoBehaviour<AudioManager>.Instance.PlaySE("come");
+        AudioManager.Instance.PlaySE("come");
 
         messagePanel.SetActive(true);
 
@@ -861,23 +861,23 @@ public class HomeSceneScript : MonoBehaviour {
     }
         
     private void battleStart() {
-        SingletonMonoBehaviour<FadeManager>.Instance.LoadLevel("BattleScene",0.5f);
+        FadeManager.Instance.LoadLevel("BattleScene",0.5f);
     }
 
     //SoundButton
     public void onSoundButton() {
 
-        if (SingletonMonoBehaviour<SaveManager>.Instance.saveData != null) {
+        if (SaveManager.Instance.saveData != null) {
 
-            SaveData loadData =  SingletonMonoBehaviour<SaveManager>.Instance.saveData;
+            SaveData loadData =  SaveManager.Instance.saveData;
 
             if (loadData.isMute) {
                 loadData.isMute = false;
-                SingletonMonoBehaviour<AudioManager>.Instance.MuteSound(false);
+                AudioManager.Instance.MuteSound(false);
                 soundButton.sprite = Resources.Load("soundoff", typeof(Sprite)) as Sprite;
             } else {
                 loadData.isMute = true;
-                SingletonMonoBehaviour<AudioManager>.Instance.MuteSound(true);
+                AudioManager.Instance.MuteSound(true);
                 soundButton.sprite = Resources.Load("soundon", typeof(Sprite)) as Sprite;
             }
         

@@ -132,9 +132,9 @@ public class BattleSceneScript : MonoBehaviour
 		useWordList = new List<int> ();
 
 		// セーブファイルがある場合
-		if (SingletonMonoBehaviour<SaveManager>.Instance.saveData != null) {
+		if (SaveManager.Instance.saveData != null) {
 			// セーブファイルを取得する
-			SaveData saveData = SingletonMonoBehaviour<SaveManager>.Instance.saveData;
+			SaveData saveData = SaveManager.Instance.saveData;
 
 			// 言語魔法レベルを取得する
 			wordLv = saveData.powerUpTypeLv2;
@@ -195,7 +195,7 @@ public class BattleSceneScript : MonoBehaviour
 		attackEffect.SetActive (false);
 
 		// BGM再生
-		SingletonMonoBehaviour<AudioManager>.Instance.PlayBGM ("battle");
+		AudioManager.Instance.PlayBGM ("battle");
 
 		// 乱数生成
 		int randNo = Random.Range (1, 101);
@@ -231,7 +231,7 @@ public class BattleSceneScript : MonoBehaviour
 		windowPanel.SetActive (false);
 
 		// サウンドを鳴らす
-		SingletonMonoBehaviour<AudioManager>.Instance.PlaySE ("check");
+		AudioManager.Instance.PlaySE ("check");
 
 		// トークパネルを表示する
 		talkPanel.SetActive (true);
@@ -266,7 +266,7 @@ public class BattleSceneScript : MonoBehaviour
 		updateWord ();
 
 		// サウンドを鳴らす
-		SingletonMonoBehaviour<AudioManager>.Instance.PlaySE ("check");
+		AudioManager.Instance.PlaySE ("check");
 	}
 
 	// カーソルライトボタンが押下された時の処理
@@ -298,7 +298,7 @@ public class BattleSceneScript : MonoBehaviour
 		updateWord ();
 
 		// サウンドを鳴らす
-		SingletonMonoBehaviour<AudioManager>.Instance.PlaySE ("check");
+		AudioManager.Instance.PlaySE ("check");
 	}
 
 	// 言語がクリックされた時の処理
@@ -353,7 +353,7 @@ public class BattleSceneScript : MonoBehaviour
 			isAttack = true;
 
 			// サウンドを鳴らす
-			SingletonMonoBehaviour<AudioManager>.Instance.PlaySE ("check");
+			AudioManager.Instance.PlaySE ("check");
 
 			// 使用言語番号を算出する
 			int nowWordNo = (pageCount - 1) * pageCellNum + clickNo;
@@ -389,7 +389,7 @@ public class BattleSceneScript : MonoBehaviour
 			windowPanel.SetActive (true);
 
 			// サウンドを鳴らす
-			SingletonMonoBehaviour<AudioManager>.Instance.PlaySE ("magicstart");
+			AudioManager.Instance.PlaySE ("magicstart");
 
 			// 1秒後にwordAttackメソッドを呼び出す
 			Invoke ("wordAttack", 1f);
@@ -534,7 +534,7 @@ public class BattleSceneScript : MonoBehaviour
 		attackAnimator.SetBool ("isAnime", true);
 
 		// サウンドを鳴らす
-		SingletonMonoBehaviour<AudioManager>.Instance.PlaySE ("magic");
+		AudioManager.Instance.PlaySE ("magic");
 
 		// 1秒後にhideEffectメソッドを呼び出す
 		Invoke ("hideEffect", 1f);
@@ -557,7 +557,7 @@ public class BattleSceneScript : MonoBehaviour
 			WindowMessageText.text = "并没有造成伤害・・・   ";
 
 			// サウンドを鳴らす
-			SingletonMonoBehaviour<AudioManager>.Instance.PlaySE ("miss");
+			AudioManager.Instance.PlaySE ("miss");
 
 			// 1.5秒後にattackEndメソッドを呼び出す
 			Invoke ("attackEnd", 1.5f);
@@ -577,7 +577,7 @@ public class BattleSceneScript : MonoBehaviour
 			WindowMessageText.text = "拼上全力造成了伤害!          ";
 
 			// サウンドを鳴らす
-			SingletonMonoBehaviour<AudioManager>.Instance.PlaySE ("hit1");
+			AudioManager.Instance.PlaySE ("hit1");
 
 			// キャラを振動させる
 			RectTransform hRTransform = heroImage.GetComponent<RectTransform> ();
@@ -601,7 +601,7 @@ public class BattleSceneScript : MonoBehaviour
 			WindowMessageText.text = "造成了巨大的伤害!=      ";
 
 			// サウンドを鳴らす
-			SingletonMonoBehaviour<AudioManager>.Instance.PlaySE ("hit2");
+			AudioManager.Instance.PlaySE ("hit2");
 
 			// キャラを振動させる
 			RectTransform hRTransform = heroImage.GetComponent<RectTransform> ();
@@ -625,7 +625,7 @@ public class BattleSceneScript : MonoBehaviour
 			WindowMessageText.text = "造成了特大的伤害!           ";
 
 			// サウンドを鳴らす
-			SingletonMonoBehaviour<AudioManager>.Instance.PlaySE ("hit3");
+			AudioManager.Instance.PlaySE ("hit3");
 
 			// キャラを振動させる
 			RectTransform hRTransform = heroImage.GetComponent<RectTransform> ();
@@ -657,15 +657,15 @@ public class BattleSceneScript : MonoBehaviour
 
 		} else if (attackWordPoint <= 0) {
 			// BGM停止
-			SingletonMonoBehaviour<AudioManager>.Instance.StopBGM ();
+			AudioManager.Instance.StopBGM ();
 
 			// 戦闘に負けた場合
 
 			// セーブファイルがある場合
-			if (SingletonMonoBehaviour<SaveManager>.Instance.saveData != null) {
+			if (SaveManager.Instance.saveData != null) {
 
 				// セーブファイルを取得する
-				SaveData saveData = SingletonMonoBehaviour<SaveManager>.Instance.saveData;
+				SaveData saveData = SaveManager.Instance.saveData;
 
 				// 所持キャラの文字列からリストを作成する
 				List<int> nowItemList = null;
@@ -697,7 +697,7 @@ public class BattleSceneScript : MonoBehaviour
 			hintWordText.text = "提示:    " + GameMasterData.attackWord (hintNo);
 
 			// サウンドを鳴らす
-			SingletonMonoBehaviour<AudioManager>.Instance.PlaySE ("gameover");
+			AudioManager.Instance.PlaySE ("gameover");
 
 			// 闘技場敗北画面表示
 			losePanel.SetActive (true);
@@ -721,7 +721,7 @@ public class BattleSceneScript : MonoBehaviour
 	private void charaEnd ()
 	{
 		// サウンドを鳴らす
-		SingletonMonoBehaviour<AudioManager>.Instance.PlaySE ("down");
+		AudioManager.Instance.PlaySE ("down");
 
 		// 0.8秒後にsequenceEndメソッドを呼び出す
 		Invoke ("sequenceEnd", 0.8F);
@@ -731,7 +731,7 @@ public class BattleSceneScript : MonoBehaviour
 	private void sequenceEnd ()
 	{
 		// BGM停止
-		SingletonMonoBehaviour<AudioManager>.Instance.StopBGM ();
+		AudioManager.Instance.StopBGM ();
 
 		// キャラ特別番号を求める
 		int downType = (charaBattleNo - 1) * downNum + 1;
@@ -790,10 +790,10 @@ public class BattleSceneScript : MonoBehaviour
 		}
 
 		// セーブファイルがある場合
-		if (SingletonMonoBehaviour<SaveManager>.Instance.saveData != null) {
+		if (SaveManager.Instance.saveData != null) {
 
 			// セーブファイルを取得する
-			SaveData saveData = SingletonMonoBehaviour<SaveManager>.Instance.saveData;
+			SaveData saveData = SaveManager.Instance.saveData;
 
 			// キャラ図鑑リストを作成する
 			List<int> nowHeroList = null;
@@ -853,7 +853,7 @@ public class BattleSceneScript : MonoBehaviour
 		}
 
 		// サウンドを鳴らす
-		SingletonMonoBehaviour<AudioManager>.Instance.PlaySE ("clear");
+		AudioManager.Instance.PlaySE ("clear");
 
 		// インタースティシャルがtrueの場合
 		if (isInterstitial) {
@@ -876,10 +876,10 @@ public class BattleSceneScript : MonoBehaviour
 			isEnd = true;
 
 			// サウンドを鳴らす
-			SingletonMonoBehaviour<AudioManager>.Instance.PlaySE ("check");
+			AudioManager.Instance.PlaySE ("check");
 
 			// フェード処理でHOME画面に移行する
-			SingletonMonoBehaviour<FadeManager>.Instance.LoadLevel ("HomeScene", 0.5f);
+			FadeManager.Instance.LoadLevel ("HomeScene", 0.5f);
 		}
 	}
 
