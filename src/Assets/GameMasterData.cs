@@ -301,15 +301,15 @@ public class GameMasterData : MonoBehaviour {
 	{
 		int rtnValue = 1;
 		
-        int hint2 = 4;
+        int hint3 = 4;
         int hint4 = 5;
-        int hint6 = 6;
-        int hint7_5 = 7;
+        int hint5 = 6;
+        int hint6 = 7;
 		switch(charaNo)
 		{
 			case 1:
 
-                int no1 = UnityEngine.Random.Range(1,hint2);
+                int no1 = UnityEngine.Random.Range(1,hint3);
 
                 // No01
                 if(no1 == 1) rtnValue = 1;
@@ -319,7 +319,7 @@ public class GameMasterData : MonoBehaviour {
 				break;
 			case 2:
 
-                int no2 = UnityEngine.Random.Range(1,hint2);
+                int no2 = UnityEngine.Random.Range(1,hint3);
                 
                 if(no2 == 1)rtnValue = 5;
                 else if(no2 == 2)rtnValue = 40;
@@ -328,7 +328,7 @@ public class GameMasterData : MonoBehaviour {
 				break;
 			case 3:
 
-                int no3 = UnityEngine.Random.Range(1,hint2);
+                int no3 = UnityEngine.Random.Range(1,hint3);
                 if(no3 == 1)rtnValue = 9;
                 else if(no3 == 2)rtnValue = 26;
                 else if(no3 == 3)rtnValue = 41;
@@ -336,7 +336,7 @@ public class GameMasterData : MonoBehaviour {
 				break;
 			case 4:
 
-                int no4 = UnityEngine.Random.Range(1,hint2);
+                int no4 = UnityEngine.Random.Range(1,hint3);
                 if(no4 == 1)rtnValue = 4;
                 else if(no4 == 2)rtnValue = 47;
                 else if(no4 == 3)rtnValue = 29;
@@ -344,7 +344,7 @@ public class GameMasterData : MonoBehaviour {
 				break;
 			case 5:
 
-                int no5 = UnityEngine.Random.Range(1,hint2);
+                int no5 = UnityEngine.Random.Range(1,hint3);
                 if(no5 == 1)rtnValue = 3;
                 else if(no5 == 2)rtnValue = 51;
                 else if(no5 == 3)rtnValue = 10;
@@ -352,14 +352,14 @@ public class GameMasterData : MonoBehaviour {
 				break;
 			case 6:
 
-                int no6 = UnityEngine.Random.Range(1,hint2);
+                int no6 = UnityEngine.Random.Range(1,hint3);
                 if(no6 == 1)rtnValue = 8;
                 else if(no6 == 2)rtnValue = 20;
                 else if(no6 == 3)rtnValue = 46;
 				break;
 			case 7:
 
-                int no7 = UnityEngine.Random.Range(1,hint2);
+                int no7 = UnityEngine.Random.Range(1,hint3);
                 if(no7 == 1)rtnValue = 13;
                 else if(no7 == 2)rtnValue = 33;
                 else if(no7 == 3)rtnValue = 30;
@@ -367,7 +367,7 @@ public class GameMasterData : MonoBehaviour {
 				break;
 			case 8:
 
-                int no8 = UnityEngine.Random.Range(1,hint2);
+                int no8 = UnityEngine.Random.Range(1,hint3);
                 if(no8 == 1)rtnValue = 12;
                 else if(no8 == 2)rtnValue = 53;
                 else if(no8 == 3)rtnValue = 42;
@@ -375,14 +375,14 @@ public class GameMasterData : MonoBehaviour {
 				break;
 			case 9:
 
-                int no9 = UnityEngine.Random.Range(1,hint2);
+                int no9 = UnityEngine.Random.Range(1,hint3);
                 if(no9 == 1)rtnValue = 2;
                 else if(no9 == 2)rtnValue = 34;
                 else if(no9 == 3)rtnValue = 8;
 				break;
 			case 10:
 
-                int no10 = UnityEngine.Random.Range(1,hint2);
+                int no10 = UnityEngine.Random.Range(1,hint3);
                 if(no10 == 1)rtnValue = 10;
                 else if(no10 == 2)rtnValue = 41;
                 else if(no10 == 3)rtnValue = 51;
@@ -390,14 +390,14 @@ public class GameMasterData : MonoBehaviour {
 				break;
 			case 11:
 
-                int no11 = UnityEngine.Random.Range(1,hint2);
+                int no11 = UnityEngine.Random.Range(1,hint3);
                 if(no11 == 1)rtnValue = 20;
                 else if(no11 == 2)rtnValue = 24;
                 else if(no11 == 3)rtnValue = 26;
 				break;
 			case 12:
 
-                int no12 = UnityEngine.Random.Range(1,hint2);
+                int no12 = UnityEngine.Random.Range(1,hint3);
                 if(no12 == 1)rtnValue = 23;
                 else if(no12 == 2)rtnValue = 42;
                 else if(no12 == 3)rtnValue = 44;
@@ -413,14 +413,14 @@ public class GameMasterData : MonoBehaviour {
 				break;
 			case 14:
 
-                int no14 = UnityEngine.Random.Range(1,hint2);
+                int no14 = UnityEngine.Random.Range(1,hint3);
                 if(no14 == 1)rtnValue = 18;
                 else if(no14 == 2)rtnValue = 36;
                 else if(no14 == 3)rtnValue = 47;
 				break;
 			case 15:
 
-                int no15 = UnityEngine.Random.Range(1,hint2);
+                int no15 = UnityEngine.Random.Range(1,hint3);
                 if(no15 == 1)rtnValue = 6;
                 else if(no15 == 2)rtnValue = 22;
                 else if(no15 == 3)rtnValue = 50;
@@ -435,21 +435,21 @@ public class GameMasterData : MonoBehaviour {
 				break;
 			case 17:
 
-                int no17 = UnityEngine.Random.Range(1,hint2);
+                int no17 = UnityEngine.Random.Range(1,hint3);
                 if(no17 == 1)rtnValue = 15;
                 else if(no17 == 2)rtnValue = 17;
                 else if(no17 == 3)rtnValue = 34;
 				break;
 			case 18:
 
-                int no18 = UnityEngine.Random.Range(1,hint2);
+                int no18 = UnityEngine.Random.Range(1,hint3);
                 if(no18 == 1)rtnValue = 21;
                 else if(no18 == 2)rtnValue = 33;
                 else if(no18 == 3)rtnValue = 45;
 				break;
 			case 19:
 
-                int no19 = UnityEngine.Random.Range(1,hint2);
+                int no19 = UnityEngine.Random.Range(1,hint3);
                 if(no19 == 1)rtnValue = 25;
                 else if(no19 == 2)rtnValue = 38;
                 else if(no19 == 3)rtnValue = 52;
@@ -465,7 +465,7 @@ public class GameMasterData : MonoBehaviour {
 				break;
 			case 21:
 
-                int no21 = UnityEngine.Random.Range(1,hint2);
+                int no21 = UnityEngine.Random.Range(1,hint3);
                 if(no21 == 1)rtnValue = 1;
                 else if(no21 == 2)rtnValue = 19;
                 else if(no21 == 3)rtnValue = 2;
@@ -473,7 +473,7 @@ public class GameMasterData : MonoBehaviour {
 				break;
 			case 22:
 
-                int no22 = UnityEngine.Random.Range(1,hint2);
+                int no22 = UnityEngine.Random.Range(1,hint3);
                 if(no22 == 1)rtnValue = 22;
                 else if(no22 == 2)rtnValue = 8;
                 else if(no22 == 3)rtnValue = 53;
@@ -490,7 +490,7 @@ public class GameMasterData : MonoBehaviour {
 				break;
 			case 24:
 
-                int no24 = UnityEngine.Random.Range(1,hint2);
+                int no24 = UnityEngine.Random.Range(1,hint3);
                 if(no24 == 1)rtnValue = 11;
                 else if(no24 == 2)rtnValue = 53;
                 else if(no24 == 3)rtnValue = 33;
@@ -507,7 +507,7 @@ public class GameMasterData : MonoBehaviour {
 				break;
 			case 26:
 
-                int no26 = UnityEngine.Random.Range(1,hint2);
+                int no26 = UnityEngine.Random.Range(1,hint3);
                 if(no26 == 1)rtnValue = 26;
                 else if(no26 == 2)rtnValue = 54;
                 else if(no26 == 3)rtnValue = 40;
@@ -524,14 +524,14 @@ public class GameMasterData : MonoBehaviour {
 				break;
 			case 28:
 
-                int no28 = UnityEngine.Random.Range(1,hint2);
+                int no28 = UnityEngine.Random.Range(1,hint3);
                 if(no28 == 1)rtnValue = 19;
                 else if(no28 == 2)rtnValue = 39;
                 else if(no28 == 3)rtnValue = 46;
 				break;
 			case 29:
 
-                int no29 = UnityEngine.Random.Range(1,hint2);
+                int no29 = UnityEngine.Random.Range(1,hint3);
                 if(no29 == 1)rtnValue = 38;
                 else if(no29 == 2)rtnValue = 14;
                 else if(no29 == 3)rtnValue = 54;
@@ -556,7 +556,7 @@ public class GameMasterData : MonoBehaviour {
 				break;
 			case 32:
 
-                int no32 = UnityEngine.Random.Range(1,hint2);
+                int no32 = UnityEngine.Random.Range(1,hint3);
                 if(no32 == 1)rtnValue = 29;
                 else if(no32 == 2)rtnValue = 57;
                 else if(no32 == 3)rtnValue = 55;
@@ -581,7 +581,7 @@ public class GameMasterData : MonoBehaviour {
 				break;
 			case 35:
 
-                int no35 = UnityEngine.Random.Range(1,hint6);
+                int no35 = UnityEngine.Random.Range(1,hint5);
                 if(no35 == 1)rtnValue = 33;
                 else if(no35 == 2)rtnValue = 37;
                 else if(no35 == 3)rtnValue = 30;
@@ -626,7 +626,7 @@ public class GameMasterData : MonoBehaviour {
 				break;
 			case 40:
 
-                int no40 = UnityEngine.Random.Range(1,hint7_5);
+                int no40 = UnityEngine.Random.Range(1,hint6);
                 if(no40 == 1)rtnValue = 35;
                 else if(no40 == 2)rtnValue = 5;
                 else if(no40 == 3)rtnValue = 4;
@@ -646,7 +646,7 @@ public class GameMasterData : MonoBehaviour {
 				break;
 			case 42:
 
-                int no42 = UnityEngine.Random.Range(1,hint6);
+                int no42 = UnityEngine.Random.Range(1,hint5);
                 if(no42 == 1)rtnValue = 44;
                 else if(no42 == 2)rtnValue = 3;
                 else if(no42 == 3)rtnValue = 42;
@@ -665,7 +665,7 @@ public class GameMasterData : MonoBehaviour {
 				break;
 			case 44:
 
-                int no44 = UnityEngine.Random.Range(1,hint6);
+                int no44 = UnityEngine.Random.Range(1,hint5);
                 if(no44 == 1)rtnValue = 39;
                 else if(no44 == 2)rtnValue = 41;
                 else if(no44 == 3)rtnValue = 10;
@@ -674,7 +674,7 @@ public class GameMasterData : MonoBehaviour {
 				break;
 			case 45:
 
-                int no45 = UnityEngine.Random.Range(1,hint7_5);
+                int no45 = UnityEngine.Random.Range(1,hint6);
                 if(no45 == 1)rtnValue = 42;
                 else if(no45 == 2)rtnValue = 32;
                 else if(no45 == 3)rtnValue = 4;
@@ -684,7 +684,7 @@ public class GameMasterData : MonoBehaviour {
 				break;
 			case 46:
 
-                int no46 = UnityEngine.Random.Range(1,hint6);
+                int no46 = UnityEngine.Random.Range(1,hint5);
                 if(no46 == 1)rtnValue = 47;
                 else if(no46 == 2)rtnValue = 8;
                 else if(no46 == 3)rtnValue = 14;
@@ -694,7 +694,7 @@ public class GameMasterData : MonoBehaviour {
 				break;
 			case 47:
 
-                int no47 = UnityEngine.Random.Range(1,hint6);
+                int no47 = UnityEngine.Random.Range(1,hint5);
                 if(no47 == 1)rtnValue = 28;
                 else if(no47 == 2)rtnValue = 60;
                 else if(no47 == 3)rtnValue = 27;
@@ -704,7 +704,7 @@ public class GameMasterData : MonoBehaviour {
 				break;
 			case 48:
 
-                int no48 = UnityEngine.Random.Range(1,hint7_5);
+                int no48 = UnityEngine.Random.Range(1,hint6);
                 if(no48 == 1)rtnValue = 48;
                 else if(no48 == 2)rtnValue = 2;
                 else if(no48 == 3)rtnValue = 44;
@@ -715,7 +715,7 @@ public class GameMasterData : MonoBehaviour {
 				break;
 			case 49:
 
-                int no49 = UnityEngine.Random.Range(1,hint7_5);
+                int no49 = UnityEngine.Random.Range(1,hint6);
                 if(no49 == 1)rtnValue = 46;
                 else if(no49 == 2)rtnValue = 45;
                 else if(no49 == 3)rtnValue = 12;
@@ -726,7 +726,7 @@ public class GameMasterData : MonoBehaviour {
 				break;
 			case 50:
 
-                int no50 = UnityEngine.Random.Range(1,hint7_5);
+                int no50 = UnityEngine.Random.Range(1,hint6);
                 if(no50 == 1)rtnValue = 50;
                 else if(no50 == 2)rtnValue = 54;
                 else if(no50 == 3)rtnValue = 63;

@@ -786,25 +786,24 @@ public class HomeSceneScript : MonoBehaviour {
 
 
         int downNo1 = ((detailNo - 1) * downCellNum) + 1;
-        int downNo2 = downNo1;
-        int downNo3 = downNo1 + 1;
-        int downNo4 = downNo1 + 2;
+        int downNo2 = downNo1 + 1;
+        int downNo3 = downNo1 + 2;
       
 
-        if (downList.Contains(downNo2)) {
-            detailHeroDownText1.text = GameMasterData.getCharaDownText(detailNo,downNo2);
+        if (downList.Contains(downNo1)) {
+            detailHeroDownText1.text = GameMasterData.getCharaDownText(detailNo,downNo1);
         } else {
             detailHeroDownText1.text = "?????";
         }
 
-        if (downList.Contains(downNo3)) {
-            detailHeroDownText2.text = GameMasterData.getCharaDownText(detailNo,downNo3);
+        if (downList.Contains(downNo2)) {
+            detailHeroDownText2.text = GameMasterData.getCharaDownText(detailNo,downNo2);
         } else {
             detailHeroDownText2.text = "?????";
         }
 
-        if (downList.Contains(downNo4)) {
-            detailHeroDownText3.text = GameMasterData.getCharaDownText(detailNo,downNo4);
+        if (downList.Contains(downNo3)) {
+            detailHeroDownText3.text = GameMasterData.getCharaDownText(detailNo,downNo3);
         } else {
             detailHeroDownText3.text = "?????";
         }

@@ -402,75 +402,75 @@ public class BattleSceneScript : MonoBehaviour
 		// 出力行番号を求める
 		int pageRowStartNo = (pageCount - 1) * pageCellNum + 1;
 
-		int worldNo = pageRowStartNo + 0;
-		int worldNo2 = pageRowStartNo + 1;
-		int worldNo3 = pageRowStartNo + 2;
-		int worldNo4 = pageRowStartNo + 3;
-		int worldNo5 = pageRowStartNo + 4;
-		int worldNo6 = pageRowStartNo + 5;
+		int wordNo = pageRowStartNo + 0;
+		int wordNo2 = pageRowStartNo + 1;
+		int wordNo3 = pageRowStartNo + 2;
+		int wordNo4 = pageRowStartNo + 3;
+		int wordNo5 = pageRowStartNo + 4;
+		int wordNo6 = pageRowStartNo + 5;
 
 		// 言語レベル１
-		int wordLv1 = GameMasterData.getWordLevel (worldNo);
+		int wordLv1 = GameMasterData.getWordLevel (wordNo);
 		// 魔法レベルが言語魔法レベルより大きい場合
 		if (wordLv1 > wordLv) {
 			wordText1.text = "????";
 			bWordAttack1 = false;
 
-		} else if (useWordList.Contains (worldNo)) {
+		} else if (useWordList.Contains (wordNo)) {
 			wordText1.text = "----";
 			bWordAttack1 = false;
 
 		} else {
-			wordText1.text = GameMasterData.attackWord (worldNo);
+			wordText1.text = GameMasterData.attackWord (wordNo);
 			bWordAttack1 = true;
 		}
 
 		// 言語レベル2
-		int wordLv2 = GameMasterData.getWordLevel (worldNo2);
+		int wordLv2 = GameMasterData.getWordLevel (wordNo2);
 		// 魔法レベルが言語魔法レベルより大きい場合
 		if (wordLv2 > wordLv) {
 			wordText2.text = "????";
 			bWordAttack2 = false;
 
-		} else if (useWordList.Contains (worldNo2)) {
+		} else if (useWordList.Contains (wordNo2)) {
 			wordText2.text = "----";
 			bWordAttack2 = false;
 
 		} else {
-			wordText2.text = GameMasterData.attackWord (worldNo2);
+			wordText2.text = GameMasterData.attackWord (wordNo2);
 			bWordAttack2 = true;
 		}
 
 		// 言語レベル3
-		int wordLv3 = GameMasterData.getWordLevel (worldNo3);
+		int wordLv3 = GameMasterData.getWordLevel (wordNo3);
 		// 魔法レベルが言語魔法レベルより大きい場合
 		if (wordLv3 > wordLv) {
 			wordText3.text = "????";
 			bWordAttack3 = false;
 
-		} else if (useWordList.Contains (worldNo3)) {
+		} else if (useWordList.Contains (wordNo3)) {
 			wordText3.text = "----";
 			bWordAttack3 = false;
 
 		} else {
-			wordText3.text = GameMasterData.attackWord (worldNo3);
+			wordText3.text = GameMasterData.attackWord (wordNo3);
 			bWordAttack3 = true;
 		}
 
 		// 言語レベル4
-		int wordLv4 = GameMasterData.getWordLevel (worldNo4);
+		int wordLv4 = GameMasterData.getWordLevel (wordNo4);
 		// 魔法レベルが言語魔法レベルより大きい場合
 		if (wordLv4 > wordLv) {
 			wordText4.text = "????";
 			bWordAttack4 = false;
 
 		} else if (pageCount != maxPageCount) {
-			if (useWordList.Contains (worldNo4)) {
+			if (useWordList.Contains (wordNo4)) {
 				wordText4.text = "----";
 				bWordAttack4 = false;
 
 			} else {
-				wordText4.text = GameMasterData.attackWord (worldNo4);
+				wordText4.text = GameMasterData.attackWord (wordNo4);
 				bWordAttack4 = true;
 			}
 
@@ -480,19 +480,19 @@ public class BattleSceneScript : MonoBehaviour
 		}
 
 		// 言語レベル5
-		int wordLv5 = GameMasterData.getWordLevel (worldNo5);
+		int wordLv5 = GameMasterData.getWordLevel (wordNo5);
 		// 魔法レベルが言語魔法レベルより大きい場合
 		if (wordLv5 > wordLv) {
 			wordText5.text = "????";
 			bWordAttack5 = false;
 
 		} else if (pageCount != maxPageCount) {
-			if (useWordList.Contains (worldNo5)) {
+			if (useWordList.Contains (wordNo5)) {
 				wordText5.text = "----";
 				bWordAttack5 = false;
 
 			} else {
-				wordText5.text = GameMasterData.attackWord (worldNo5);
+				wordText5.text = GameMasterData.attackWord (wordNo5);
 				bWordAttack5 = true;
 			}
 
@@ -502,19 +502,19 @@ public class BattleSceneScript : MonoBehaviour
 		}
 
 		// 言語レベル6
-		int wordLv6 = GameMasterData.getWordLevel (worldNo6);
+		int wordLv6 = GameMasterData.getWordLevel (wordNo6);
 		// 魔法レベルが言語魔法レベルより大きい場合
 		if (wordLv6 > wordLv) {
 			wordText6.text = "????";
 			bWordAttack6 = false;
 
 		} else if (pageCount != maxPageCount) {
-			if (useWordList.Contains (worldNo6)) {
+			if (useWordList.Contains (wordNo6)) {
 				wordText6.text = "----";
 				bWordAttack6 = false;
 
 			} else {
-				wordText6.text = GameMasterData.attackWord (worldNo6);
+				wordText6.text = GameMasterData.attackWord (wordNo6);
 				bWordAttack6 = true;
 			}
 

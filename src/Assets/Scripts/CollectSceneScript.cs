@@ -230,11 +230,11 @@ public class CollectSceneScript : MonoBehaviour {
 				
 				TimeSpan ts = nowDt - savedDt;
 
-				double dayCount = ts.TotalSeconds;
+				double secondCount = ts.TotalSeconds;
 				
-				if(dayCount > 30){
+				if(secondCount > 30){
 					
-					int updGold = (int)(dayCount/30.0);
+					int updGold = (int)(secondCount/30.0);
 					
 					saveData.setGoldNum = saveData.setGoldNum + updGold;
 
