@@ -180,7 +180,7 @@ public class HomeSceneScript : MonoBehaviour {
         if (downList != null) {
 
             if (downList.Count >= 1) {
-                float percent = (float)downList.Count / (float)GameMasterData.maxDownListNum;
+                float percent = (float)downList.Count / GameMasterData.maxDownListNum;
                 int   itemNo = (int)(percent * 100);
                 compText.text = "达成率:    " + itemNo + "%";
             } else {

@@ -251,7 +251,7 @@ public class ItemShopSceneScript : MonoBehaviour {
         if( detailNo >= 10 ){
             imagePath = "items/item0" + detailNo.ToString();
         }
-        detailImage.sprite = (Sprite)Resources.Load(imagePath, typeof(Sprite)) as Sprite;
+        detailImage.sprite = Resources.Load(imagePath, typeof(Sprite)) as Sprite;
         detailTitle.text = GameMasterData.getItemName(detailNo);
         detailText.text = GameMasterData.getItemText(detailNo);
         int useCost = GameMasterData.getItemCost( detailNo ); 

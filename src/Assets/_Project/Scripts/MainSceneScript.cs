@@ -198,7 +198,7 @@ public class MainSceneScript : MonoBehaviour {
                 break;
             case 2:
                 tutorialValue = 3;
-                myCharaImage.sprite = (Sprite)Resources.Load("mycharaup", typeof(Sprite)) as Sprite;
+                myCharaImage.sprite = Resources.Load("mycharaup", typeof(Sprite)) as Sprite;
                 tutorialMessageText.text = "村人「您要帮我们吗?」";
                 Invoke("showNextButton",0.8f);
                 break;
