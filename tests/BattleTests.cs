@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using StandIn;
 using Xunit;
 
-// jobs 14 and 15: battle, with item 1, which always brings hero 1 (one life; words 1, 30 and 44 hurt him)
+// battle, with item 1, which always brings hero 1 (one life; words 1, 30 and 44 hurt him)
 public class BattleTests : SceneTest {
 	public BattleTests() {
 		Save.myItemList = ListSerialize.Serialize(new List<int> { 1, 2 });

@@ -2,7 +2,7 @@ using System;
 using StandIn;
 using Xunit;
 
-// job 4: the cat's coins
+// the cat's coins
 public class CollectSceneTests : SceneTest {
 	[Fact]
 	public void CoinsGatherOverTimeAndTheCatsWindowOpens() {

@@ -5,7 +5,7 @@ using Xunit;
 public class HomeSceneTests : SceneTest {
 	private static string Serialized(params int[] list) => ListSerialize.Serialize(new List<int>(list));
 
-	// job 7: equip an item
+	// equip an item
 	[Fact]
 	public void AnOwnedItemIsEquipped() {
 		Save.myItemList = Serialized(2, 7);
@@ -29,7 +29,7 @@ public class HomeSceneTests : SceneTest {
 		Assert.False(Shown("itemSetPanel"));
 	}
 
-	// job 8: sound on and off, kept across a restart
+	// sound on and off, kept across a restart
 	[Fact]
 	public void SoundIsMutedAndStaysMutedAtTheNextStart() {
 		Engine.Load("HomeScene");
@@ -57,7 +57,7 @@ public class HomeSceneTests : SceneTest {
 		Assert.Contains("♪ se/check", Heard());
 	}
 
-	// job 9: the hero collection and its completion rate
+	// the hero collection and its completion rate
 	[Fact]
 	public void DefeatedHeroesShowWithTheirLinesEarned() {
 		Save.heroCollection = Serialized(1, 7);
@@ -92,7 +92,7 @@ public class HomeSceneTests : SceneTest {
 		Assert.False(Shown("collectionPanel"));
 	}
 
-	// job 10: credits
+	// credits
 	[Fact]
 	public void CreditsOpenAndClose() {
 		Engine.Load("HomeScene");
@@ -102,7 +102,7 @@ public class HomeSceneTests : SceneTest {
 		Assert.False(Shown("creditPanel"));
 	}
 
-	// job 11: the extra story, once hero 50 is collected
+	// the extra story, once hero 50 is collected
 	[Fact]
 	public void TheExtraStoryPlaysOnceHero50IsCollected() {
 		Engine.Load("HomeScene");
@@ -125,7 +125,7 @@ public class HomeSceneTests : SceneTest {
 		Assert.False(Shown("extraPanel"));
 	}
 
-	// job 12: share and other apps
+	// share and other apps
 	[Fact]
 	public void TheShareCarriesTheCompletionRateHalfASecondLater() {
 		Save.heroDownCollection = Serialized(1, 2, 3);
@@ -140,7 +140,7 @@ public class HomeSceneTests : SceneTest {
 		Assert.Contains("open url: https://play.google.com/store/apps/developer?id=MASA", Heard());
 	}
 
-	// job 13: to battle, only with an item equipped
+	// to battle, only with an item equipped
 	[Fact]
 	public void TheHeroComesOnlyForAnEquippedItem() {
 		Engine.Load("HomeScene");

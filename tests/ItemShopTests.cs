@@ -1,7 +1,7 @@
 using StandIn;
 using Xunit;
 
-// job 5: the item shop
+// the item shop
 public class ItemShopTests : SceneTest {
 	[Fact]
 	public void AnItemIsBoughtOnce() {

@@ -3,7 +3,7 @@ using StandIn;
 using Xunit;
 
 public class MainSceneTests : SceneTest {
-	// job 2: villagers' gossip
+	// villagers' gossip
 	[Fact]
 	public void GossipOpensOnceAndCloses() {
 		Save.isTutorial = false;
@@ -41,7 +41,7 @@ public class MainSceneTests : SceneTest {
 		Assert.InRange(widest, 11, 50);
 	}
 
-	// job 3: the main menu, through the half-second fade, and each scene's way back
+	// the main menu, through the half-second fade, and each scene's way back
 	[Fact]
 	public void EachMenuButtonOpensItsSceneAndItsBackButtonReturns() {
 		Save.isTutorial = false;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using StandIn;
 using Xunit;
 
-// job 1: a new game starts with the tutorial, once
+// a new game starts with the tutorial, once
 public class NewGameTests : SceneTest {
 	[Fact]
 	public void TheTutorialPlaysOnceThenTheNextStartSkipsIt() {

@@ -1,7 +1,7 @@
 using StandIn;
 using Xunit;
 
-// job 6: upgrades
+// upgrades
 public class PowerUpTests : SceneTest {
 	[Fact]
 	public void AnUpgradeIsBoughtAndOtherScenesReadTheNewLevel() {

@@ -4,7 +4,7 @@ using StandIn;
 using UnityEngine;
 using Xunit;
 
-// job 16: saving and lists
+// saving and lists
 public class SaveTests : SceneTest {
 	[Fact]
 	public void SaveDataOutlivesARestart() {
