@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using StandIn;
 using Xunit;
 
@@ -56,5 +57,24 @@ public class CollectSceneTests : SceneTest {
 		Engine.Pause(true);
 		Assert.Equal(999999, Saved.myCoin);
 		Assert.Equal(0, Saved.setGoldNum);
+	}
+
+	[Fact]
+	public void TheSavedTimeReadsTheSameAfterTheLanguageChanges() {
+		CultureInfo culture = CultureInfo.CurrentCulture;
+		try {
+			CultureInfo.CurrentCulture = new CultureInfo("en-US");
+			Save.setGoldNum = 2;
+			Engine.Load("CollectScene");
+			Engine.Pause(true);
+
+			Restart();
+			CultureInfo.CurrentCulture = new CultureInfo("th-TH");
+			Engine.Load("CollectScene");
+			Assert.True(Shown("coinImage2"));
+			Assert.False(Shown("coinImage3"));
+		} finally {
+			CultureInfo.CurrentCulture = culture;
+		}
 	}
 }

@@ -153,7 +153,7 @@ public class CollectSceneScript : MonoBehaviour {
 			
 			//獲得コイン枚数
 			saveData.setGoldNum = coinNum;
-			saveData.goldTime = DateTime.Now.ToString();
+			saveData.goldTime = DateTime.Now.ToString("o");
 			
 			//ファイルに直接
 			FileController.Save<SaveData>("AppSave",saveData);
@@ -591,7 +591,7 @@ public class CollectSceneScript : MonoBehaviour {
 				
 				//獲得コイン枚数
 				saveData.setGoldNum = coinNum;
-				saveData.goldTime = DateTime.Now.ToString();
+				saveData.goldTime = DateTime.Now.ToString("o");
 				
 				//ファイルに直接
 				FileController.Save<SaveData>("AppSave",saveData);
