@@ -131,6 +131,7 @@ namespace StandIn {
 
 		private static void Destroy(List<GameObject> gone) {
 			foreach (var o in gone) {
+				o.components.OfType<MonoBehaviour>().ToList().ForEach(b => Send(b, "OnDestroy"));
 				o.destroyed = true;
 				o.components.ForEach(c => c.destroyed = true);
 				objects.Remove(o);

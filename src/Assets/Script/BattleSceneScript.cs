@@ -911,6 +911,17 @@ public class BattleSceneScript : MonoBehaviour
 		}
 	}
 
+	// シーン破棄時の処理
+	void OnDestroy ()
+	{
+		if (interstitial != null) {
+			// インタースティシャル広告が閉じた時のイベントを外す
+			interstitial.AdClosed -= HandleAdClosed;
+			// インタースティシャルを破棄する
+			interstitial.Destroy ();
+		}
+	}
+
 	// IOSのホームボタンを押下した時の処理
 	private void OnApplicationPause (bool pauseStatus)
 	{
